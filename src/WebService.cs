@@ -35,10 +35,10 @@ using Microsoft.CSharp;
              //编译后不可执行
              cp.GenerateInMemory = true;
              //在内存中编译
-             cp.ReferencedAssemblies.Add("System.Dll");    //添加引用
-             cp.ReferencedAssemblies.Add("System.Xml.Dll");
-             cp.ReferencedAssemblies.Add("System.Web.Services.Dll");
-             cp.ReferencedAssemblies.Add("System.Data.Dll"); //添加引用
+             cp.ReferencedAssemblies.Add("System.dll");    //添加引用
+             cp.ReferencedAssemblies.Add("System.Xml.dll");
+             cp.ReferencedAssemblies.Add("System.Web.Services.dll");
+             cp.ReferencedAssemblies.Add("System.Data.dll"); //添加引用
 
 
              CompilerResults cr = icc.CompileAssemblyFromDom(cp, ccu);

@@ -79,6 +79,11 @@ public class basesic : MonoBehaviour {
         _zx_end_cube = GameObject.Find("_zx_end_cube");
         _start_point_cube = GameObject.Find("_start_point_cube");
         _end_point_cube = GameObject.Find("_end_point_cube");
+
+        _zx_x = _start_point_cube.transform.position.x;
+        _zx_y = _start_point_cube.transform.position.z;
+        _zx1_x = _end_point_cube.transform.position.x;
+        _zx1_y = _end_point_cube.transform.position.z;
     }
 	// Use this for initialization
 	void Start () {

@@ -14,7 +14,8 @@ public class RegistrationTests
 		string dir = Path.Combine (Path.GetTempPath (), Guid.NewGuid ().ToString ());
 		Directory.CreateDirectory (dir);
 		Directory.SetCurrentDirectory (dir);
-		MoveToForm car = new GameObject ("carMain").AddComponent (typeof(MoveToForm)) as MoveToForm;
+		Player.Setup (new string[0]);
+		MoveToForm car = GameObject.Find ("carMain").GetComponent (typeof(MoveToForm)) as MoveToForm;
 
 		Assert.False (car.isregsok ());
 

@@ -792,10 +792,12 @@ public class MoveToForm : MonoBehaviour
 		if (_light_leftTurn) {
 			_light_leftTurn = false;
 			_game__left_turn.SetActive (false);
+			_turn_cube_left.SetActive (false);
 		} else {
 			_light_leftTurn = true;
 			_light_rightTurn = false;
 			_game__right_turn.SetActive (false);
+			_turn_cube_right.SetActive (false);
 			_game__left_turn.SetActive (true);
 		}
 	}
@@ -815,6 +817,7 @@ public class MoveToForm : MonoBehaviour
 			audioSource.clip = aduio;
 			audioSource.volume = 1.0f;
 			audioSource.Play ();
+			Destroy (audioSource, aduio.length);
 		}
 	}
 
@@ -826,11 +829,13 @@ public class MoveToForm : MonoBehaviour
 		if (_light_rightTurn) {
 			_light_rightTurn = false;
 			_game__right_turn.SetActive (false);
+			_turn_cube_right.SetActive (false);
 		} else {
 			_light_rightTurn = true;
 			_light_leftTurn = false;
 			_game__right_turn.SetActive (true);
 			_game__left_turn.SetActive (false);
+			_turn_cube_left.SetActive (false);
 		}
 	}
 
@@ -904,15 +909,16 @@ public class MoveToForm : MonoBehaviour
 	/// </summary>
 	public void _click_shuangshan ()
 	{
-		if (!_light_leftTurn) {
+		if (!_light_leftTurn || !_light_rightTurn) {
 			_light_leftTurn = true;
-		} else {
-			_light_leftTurn = false;
-		}
-		if (!_light_rightTurn) {
 			_light_rightTurn = true;
 		} else {
+			_light_leftTurn = false;
 			_light_rightTurn = false;
+			_game__left_turn.SetActive (false);
+			_turn_cube_left.SetActive (false);
+			_game__right_turn.SetActive (false);
+			_turn_cube_right.SetActive (false);
 		}
 	}
 
@@ -1320,13 +1326,13 @@ public class MoveToForm : MonoBehaviour
 			i = 0;
 		}
 		
-		if (Input.GetKeyDown (KeyCode.A)) {
+		if (Input.GetKey (KeyCode.A)) {
 			//方向盘摇左
 			//向左旋转
 			transform.Rotate (0, -speed * fangxiangpan_speed * Time.deltaTime, 0, Space.Self);
 		}
 		
-		if (Input.GetKeyDown (KeyCode.D)) {
+		if (Input.GetKey (KeyCode.D)) {
 			//方向盘摇右
 			//向右旋转
 			transform.Rotate (0, speed * fangxiangpan_speed * Time.deltaTime, 0, Space.Self);
@@ -1813,7 +1819,7 @@ public class MoveToForm : MonoBehaviour
 						carzt = "不能正确使用灯光";
 						score = 0;
 						speed = 0;
-						isbgcdhege = true;
+						isbgcdhege = false;
 						isbgcdover = true;
 						//发送不合格音频
 						playMusic ("nodengguang");
@@ -1840,7 +1846,7 @@ public class MoveToForm : MonoBehaviour
 						carzt = "不能正确使用灯光";
 						score = 0;
 						speed = 0;
-						isbgcdhege = true;
+						isbgcdhege = false;
 						isbgcdover = true;
 						//发送不合格音频
 						playMusic ("nodengguang");
@@ -1867,7 +1873,7 @@ public class MoveToForm : MonoBehaviour
 						carzt = "不能正确使用灯光";
 						score = 0;
 						speed = 0;
-						isbgcdhege = true;
+						isbgcdhege = false;
 						isbgcdover = true;
 						//发送不合格音频
 						playMusic ("nodengguang");
@@ -1894,7 +1900,7 @@ public class MoveToForm : MonoBehaviour
 						carzt = "不能正确使用灯光";
 						score = 0;
 						speed = 0;
-						isbgcdhege = true;
+						isbgcdhege = false;
 						isbgcdover = true;
 						//发送不合格音频
 						playMusic ("nodengguang");
@@ -1927,8 +1933,8 @@ public class MoveToForm : MonoBehaviour
 	/// </summary>
 	public void bgcd_init ()
 	{
-		_zx_start_cube = (GameObject.Find ("_bgcd_start_cube"));
-		_zx_end_cube = (GameObject.Find ("_bgcd_end_cube"));
+		_bgcd_start_cube = (GameObject.Find ("_bgcd_start_cube"));
+		_bgcd_end_cube = (GameObject.Find ("_bgcd_end_cube"));
 		
 		_bgcd_chedao1_cube = (GameObject.Find ("_bgcd_chedao1_cube"));
 		_bgcd_chedao2_cube = (GameObject.Find ("_bgcd_chedao2_cube"));
@@ -2494,8 +2500,8 @@ public class MoveToForm : MonoBehaviour
 	/// </summary>
 	public void dt_init ()
 	{
-		_bmjjd_start_cube = (GameObject.Find ("_bmjjd_start_cube"));
-		_bmjjd_end_cube = (GameObject.Find ("_bmjjd_end_cube"));
+		_dt_start_cube = (GameObject.Find ("_dt_start_cube"));
+		_dt_end_cube = (GameObject.Find ("_dt_end_cube"));
 	}
 
 	/// <summary>
@@ -2591,8 +2597,8 @@ public class MoveToForm : MonoBehaviour
 	/// </summary>
 	public void zzw_init ()
 	{
-		_kbtc_start_cube = (GameObject.Find ("_zzw_start_cube"));
-		_kbtc_end_cube = (GameObject.Find ("_zzw_end_cube"));
+		_zzw_start_cube = (GameObject.Find ("_zzw_start_cube"));
+		_zzw_end_cube = (GameObject.Find ("_zzw_end_cube"));
 	}
 
 	/// <summary>
@@ -2637,8 +2643,8 @@ public class MoveToForm : MonoBehaviour
 	/// </summary>
 	public void yzw_init ()
 	{
-		_kbtc_start_cube = (GameObject.Find ("_zzw_start_cube"));
-		_kbtc_end_cube = (GameObject.Find ("_zzw_end_cube"));
+		_yzw_start_cube = (GameObject.Find ("_yzw_start_cube"));
+		_yzw_end_cube = (GameObject.Find ("_yzw_end_cube"));
 	}
 
 	/// <summary>
@@ -2663,7 +2669,7 @@ public class MoveToForm : MonoBehaviour
 		
 		if (other.name.Equals ("_youzhuan_end_cube") && !isyouzhuan) {
 			if (isyouzhuanLight) {
-				zuozhuanstat = string.Empty;
+				youzhuanstat = string.Empty;
 				isyouzhuan = true;				
 				playMusic ("ezzw");
 			} else {

@@ -17,9 +17,12 @@ using Microsoft.CSharp;
 
          public Object InvokeWebService(string url, string @namespace, string classname, string methodname, Object[] args)
          {
-             WebClient wc = new WebClient();
-             Stream stream = wc.OpenRead(url + "?wsdl");
-             ServiceDescription sd = ServiceDescription.Read(stream);
+             ServiceDescription sd;
+             using (WebClient wc = new WebClient())
+             using (Stream stream = wc.OpenRead(url + "?wsdl"))
+             {
+                 sd = ServiceDescription.Read(stream);
+             }
              ServiceDescriptionImporter sdi = new ServiceDescriptionImporter();
              sdi.AddServiceDescription(sd, String.Empty, String.Empty);
              CodeNamespace cn = new CodeNamespace(@namespace);

@@ -66,6 +66,7 @@ public class basesic : MonoBehaviour {
         if (other.name.Equals("ed_zx") && intType.Equals("kmend"))
         {
             listKmOver.Add("zxxs");
+            zxstate = string.Empty;
             print("直线行驶结束考试");
         }
         return true;

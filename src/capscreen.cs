@@ -47,6 +47,7 @@ public class capscreen : MonoBehaviour {
         byte[] imagebytes = tex.EncodeToPNG();
         tex.Compress(false);
         File.WriteAllBytes(filename,imagebytes);
+        Destroy(tex);
     }
 	// Update is called once per frame
 	void Update () {

@@ -35,11 +35,11 @@ public class common_mouse : MonoBehaviour {
 	void Update () {
 
         /** 键盘操作**/
-        if (Input.GetKeyDown(KeyCode.A))
+        if (Input.GetKey(KeyCode.A))
         {
             _car.transform.Rotate(0, 10 * Time.deltaTime, 0, Space.Self); //左转
         }
-        if (Input.GetKeyDown(KeyCode.D))
+        if (Input.GetKey(KeyCode.D))
         {
             _car.transform.Rotate(0, -10 * Time.deltaTime, 0, Space.Self); //右转
         }

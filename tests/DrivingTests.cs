@@ -143,11 +143,11 @@ public class DrivingTests
 		Assert.Equal (0f, Of ("carMain").eulerAngles.y, 4);
 		Assert.Equal (0f, Of ("Cube_fagxiangpan").eulerAngles.z);
 		Assert.Equal (0.5f, car.fangxiagnpanValue.value, 4);
-		// MoveToForm 和 common_mouse 都响应 A 和 D
-		Run ("key A", "frame");
-		Assert.Equal ((-30 + 10) / 60f, Of ("carMain").eulerAngles.y, 4);
-		Run ("key D", "frame");
-		Assert.Equal (0f, Of ("carMain").eulerAngles.y, 4);
+		// MoveToForm 和 common_mouse 都响应 A 和 D：按住一秒
+		Run ("key A 60", "frame 60");
+		Assert.Equal (-30 + 10, Of ("carMain").eulerAngles.y, 3);
+		Run ("key D 60", "frame 60");
+		Assert.Equal (0f, Of ("carMain").eulerAngles.y, 3);
 	}
 
 	[Fact]
@@ -434,5 +434,8 @@ public class DrivingTests
 		Assert.Equal (0, basesic.score);
 		Run ("OnTriggerExit ed_zx");
 		Assert.Contains ("zxxs", line.listKmOver.Cast<string> ());
+		basesic.score = 100;
+		Run ("OnTriggerStay _tgxx_start_cube");
+		Assert.Equal (100, basesic.score);
 	}
 }

@@ -20,18 +20,46 @@ namespace UnityEngine
 			set { objectName = value; }
 		}
 
+		static readonly Dictionary<Object, float> destroyAfter = new Dictionary<Object, float> ();
+
 		/// <summary>
-		/// host: 从场景中删除对象
+		/// 组件从它的对象上删除，对象从场景中删除（host 也用）
 		/// </summary>
 		public static void Destroy (Object obj)
 		{
-			GameObject.scene.Remove (obj as GameObject);
+			Component component = obj as Component;
+			if (component != null)
+				component.gameObject.components.Remove (component);
+			else
+				GameObject.scene.Remove (obj as GameObject);
+		}
+
+		/// <summary>
+		/// t 秒之后删除，最早在这一帧结束时
+		/// </summary>
+		public static void Destroy (Object obj, float t)
+		{
+			destroyAfter[obj] = t;
+		}
+
+		/// <summary>
+		/// host: 一帧结束，删除到时的对象
+		/// </summary>
+		public static void EndFrame ()
+		{
+			foreach (Object obj in new List<Object> (destroyAfter.Keys)) {
+				destroyAfter[obj] -= Time.deltaTime;
+				if (destroyAfter[obj] <= 0) {
+					destroyAfter.Remove (obj);
+					Destroy (obj);
+				}
+			}
 		}
 	}
 
 	public sealed class GameObject : Object {
 		internal static readonly List<GameObject> scene = new List<GameObject> ();
-		readonly List<Component> components = new List<Component> ();
+		internal readonly List<Component> components = new List<Component> ();
 
 		public Transform transform { get; private set; }
 		public bool activeSelf { get; private set; }
@@ -164,6 +192,10 @@ namespace UnityEngine
 	}
 
 	public class AudioClip : Object {
+		/// <summary>
+		/// 没有声音文件：长度为 0 秒
+		/// </summary>
+		public float length;
 	}
 
 	public class AudioSource : Component {
@@ -310,9 +342,9 @@ namespace UnityEngine
 
 	public static class Input {
 		/// <summary>
-		/// host: 这一帧按下的键
+		/// host: 这一帧按住的键
 		/// </summary>
-		public static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode> ();
+		public static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode> ();
 		/// <summary>
 		/// host: 这一帧的触摸
 		/// </summary>
@@ -322,9 +354,9 @@ namespace UnityEngine
 			get { return touches.Length; }
 		}
 
-		public static bool GetKeyDown (KeyCode key)
+		public static bool GetKey (KeyCode key)
 		{
-			return keysDown.Contains (key);
+			return keysHeld.Contains (key);
 		}
 	}
 

@@ -19,10 +19,6 @@ public static class Player
 	/// 下面几帧的触摸
 	/// </summary>
 	static readonly Queue<Touch[]> touchFrames = new Queue<Touch[]> ();
-	/// <summary>
-	/// 按住的键，和还要按住的帧数
-	/// </summary>
-	static readonly Dictionary<KeyCode, int> heldKeys = new Dictionary<KeyCode, int> ();
 
 	static readonly string[] cameraAndLights = {
 		"Camera_car", "MainCamera", "shangchezhunbei_came", "shineideng", "Torus01", "TurnLeft", "TurnRight",
@@ -87,7 +83,7 @@ public static class Player
 		scene.Clear ();
 		scripted.Clear ();
 		touchFrames.Clear ();
-		heldKeys.Clear ();
+		Input.keysHeld.Clear ();
 		Input.touches = new Touch[0];
 		PlayerPrefs.DeleteAll ();
 
@@ -162,18 +158,16 @@ public static class Player
 			int frames = words.Length > 1 ? int.Parse (words[1]) : 1;
 			for (int n = 0; n < frames; n++) {
 				Input.touches = touchFrames.Count > 0 ? touchFrames.Dequeue () : new Touch[0];
-				Input.keysHeld.Clear ();
-				foreach (KeyCode key in new List<KeyCode> (heldKeys.Keys)) {
-					Input.keysHeld.Add (key);
-					if (--heldKeys[key] == 0)
-						heldKeys.Remove (key);
-				}
 				SendAll ("Update");
+				foreach (KeyCode key in new List<KeyCode> (Input.keysHeld.Keys)) {
+					if (--Input.keysHeld[key] == 0)
+						Input.keysHeld.Remove (key);
+				}
 				UnityEngine.Object.EndFrame ();
 			}
 			break;
 		case "key":
-			heldKeys[(KeyCode)Enum.Parse (typeof(KeyCode), words[1])] = words.Length > 2 ? int.Parse (words[2]) : 1;
+			Input.keysHeld[(KeyCode)Enum.Parse (typeof(KeyCode), words[1])] = words.Length > 2 ? int.Parse (words[2]) : 1;
 			break;
 		case "touch":
 			touchFrames.Enqueue (new[] { new Touch { phase = TouchPhase.Began, position = new Vector2 (float.Parse (words[1]), float.Parse (words[2])) } });

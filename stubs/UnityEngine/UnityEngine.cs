@@ -342,9 +342,9 @@ namespace UnityEngine
 
 	public static class Input {
 		/// <summary>
-		/// host: 这一帧按住的键
+		/// host: 按住的键，和还要按住的帧数
 		/// </summary>
-		public static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode> ();
+		public static readonly Dictionary<KeyCode, int> keysHeld = new Dictionary<KeyCode, int> ();
 		/// <summary>
 		/// host: 这一帧的触摸
 		/// </summary>
@@ -356,7 +356,7 @@ namespace UnityEngine
 
 		public static bool GetKey (KeyCode key)
 		{
-			return keysHeld.Contains (key);
+			return keysHeld.ContainsKey (key);
 		}
 	}
 

@@ -817,7 +817,7 @@ public class MoveToForm : MonoBehaviour
 			audioSource.clip = aduio;
 			audioSource.volume = 1.0f;
 			audioSource.Play ();
-			Destroy (audioSource, aduio.length);
+			Destroy (audioSource, aduio != null ? aduio.length : 0f);
 		}
 	}
 

@@ -81,9 +81,9 @@ public class MoveToForm : MonoBehaviour
 	/// </summary>
 	private GameObject shangchezhunbei_came;	
 	/// <summary>
-	/// The _game_left turn.
+	/// 室内灯
 	/// </summary>
-	private GameObject _game_leftTurn;
+	private GameObject _game_shineideng;
 	/// <summary>
 	/// The _game_fxiangpan.
 	/// </summary>
@@ -105,9 +105,9 @@ public class MoveToForm : MonoBehaviour
 	/// </summary>
 	private GameObject _game_jinguang_turn;
 	/// <summary>
-	/// I.
+	/// 转向灯闪烁的帧计数
 	/// </summary>
-	private int i;
+	private int flash_count;
 
 	/// <summary>
 	/// 上车准备是否完成.
@@ -643,9 +643,9 @@ public class MoveToForm : MonoBehaviour
 	/// </summary>
 	public Boolean iskbtcover;
 	/// <summary>
-	/// The tempi.
+	/// 靠边停车停下以后的帧计数
 	/// </summary>
-	private int tempi;
+	private int kbtc_count;
 
 	/// <summary>
 	/// 左转弯第一根线.
@@ -813,11 +813,11 @@ public class MoveToForm : MonoBehaviour
 			print (string.Empty + _musicName);
 		} else {
 			AudioSource audioSource = _carcame.AddComponent (typeof(AudioSource)) as AudioSource;
-			AudioClip aduio = Resources.Load (_musicName, typeof(AudioClip)) as AudioClip;
-			audioSource.clip = aduio;
+			AudioClip clip = Resources.Load (_musicName, typeof(AudioClip)) as AudioClip;
+			audioSource.clip = clip;
 			audioSource.volume = 1.0f;
 			audioSource.Play ();
-			Destroy (audioSource, aduio != null ? aduio.length : 0f);
+			Destroy (audioSource, clip != null ? clip.length : 0f);
 		}
 	}
 
@@ -1139,7 +1139,7 @@ public class MoveToForm : MonoBehaviour
 		_maincame = GameObject.Find ("MainCamera");
 		_carcame = GameObject.Find ("Camera_car");
 		
-		_game_leftTurn = GameObject.Find ("shineideng");
+		_game_shineideng = GameObject.Find ("shineideng");
 		_game_fxiangpan = GameObject.Find ("Torus01");
 		_game__right_turn = GameObject.Find ("TurnRight");
 		_game__left_turn = GameObject.Find ("TurnLeft");
@@ -1273,7 +1273,7 @@ public class MoveToForm : MonoBehaviour
 		//灯光操作
 		//在一定时间里开始左闪灯
 		if (_light_leftTurn) {
-			if (i % 8 == 0) {
+			if (flash_count % 8 == 0) {
 				_game__left_turn.SetActive (true);
 				_turn_cube_left.SetActive (true);
 			} else {
@@ -1283,7 +1283,7 @@ public class MoveToForm : MonoBehaviour
 		}
 		//在一定时间里开始右闪灯
 		if (_light_rightTurn) {
-			if (i % 8 == 0) {
+			if (flash_count % 8 == 0) {
 				_game__right_turn.SetActive (true);
 				_turn_cube_right.SetActive (true);
 			} else {
@@ -1320,10 +1320,10 @@ public class MoveToForm : MonoBehaviour
 
 
 		//计算时间
-		i++;
+		flash_count++;
 
-		if (i == 100) {
-			i = 0;
+		if (flash_count == 100) {
+			flash_count = 0;
 		}
 		
 		if (Input.GetKey (KeyCode.A)) {
@@ -2581,8 +2581,8 @@ public class MoveToForm : MonoBehaviour
 		}		
 		
 		if (speed <= 0 && kbtcstat.Equals ("kbtcstart") && iskbtcover) {
-			tempi++;
-			if(tempi==300){
+			kbtc_count++;
+			if(kbtc_count==300){
 				if(score>=90){
 					playMusic("ksjs");
 				}else{

@@ -1100,7 +1100,7 @@ public class MoveToForm : MonoBehaviour
 	{
 		overGame (string.Empty);
 		Screen.SetResolution (922, 360, true, 60);
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		fangxiagnpanValue.value = 0.5f;
 		
 		AudioSource audioSource = GameObject.Find ("Camera").GetComponent (typeof(AudioSource)) as AudioSource;
@@ -1691,7 +1691,7 @@ public class MoveToForm : MonoBehaviour
 			float p = (c + a + b) / 2;
 			float S = (float)Math.Sqrt (p * (p - c) * (p - a) * (p - b));
 			float d = S * 2 / c;
-			carzt = "直线行驶评判中--偏移距离：" + d + "---x:" + _x + "  y:" + _y + "";
+			carzt = "直线行驶评判中--偏移距离：" + d + "---x:" + _x + "  y:" + _y;
 			if (olddis == 0) {
 				olddis = d;
 			}

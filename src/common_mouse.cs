@@ -24,8 +24,7 @@ public class common_mouse : MonoBehaviour {
     }
     public float getDis(float x, float y, float x1, float y1)
     {
-        float _val = Mathf.Sqrt(Mathf.Pow((x - x1), 2)+ Mathf.Pow((y - y1), 2));
-        return _val;
+        return Mathf.Sqrt(Mathf.Pow((x - x1), 2)+ Mathf.Pow((y - y1), 2));
     }
     void OnGUI()
     {

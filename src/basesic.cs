@@ -47,12 +47,12 @@ public class basesic : MonoBehaviour {
 		}
         if (zxstate.Equals("kmstart"))
         {
-            float _caar_x = _car.transform.position.x;
-            float _caar_z = _car.transform.position.z;
+            float _car_x = _car.transform.position.x;
+            float _car_z = _car.transform.position.z;
 
             float sideLen = Mathf.Sqrt(Mathf.Pow(_zx_x - _zx1_x, 2) + Mathf.Pow(_zx_y - _zx1_y, 2));
-            float sideLen1 = Mathf.Sqrt(Mathf.Pow(_caar_x - _zx_x, 2) + Mathf.Pow(_caar_z - _zx_y, 2));
-            float sideLen2 = Mathf.Sqrt(Mathf.Pow(_caar_x - _zx1_x, 2) + Mathf.Pow(_caar_z - _zx1_y, 2));
+            float sideLen1 = Mathf.Sqrt(Mathf.Pow(_car_x - _zx_x, 2) + Mathf.Pow(_car_z - _zx_y, 2));
+            float sideLen2 = Mathf.Sqrt(Mathf.Pow(_car_x - _zx1_x, 2) + Mathf.Pow(_car_z - _zx1_y, 2));
             //海伦公式
             float pp = (sideLen + sideLen1 + sideLen2) / 2;
             float s = Mathf.Sqrt(pp * (pp - sideLen) * (pp - sideLen1) * (pp - sideLen2));
